@@ -10,15 +10,15 @@ public class StarProp : PropsBase
         base.OnGetItem(sqrtDis);
 
         //试玩版统计专属星数量
-        if (mId == 20105)
+        if (Id == 20105)
         {
             GameData.Instance.SpecStar_YellowStar++;
         }
-        else if (mId == 20106)
+        else if (Id == 20106)
         {
             GameData.Instance.SpecStar_OrangeStar++;
         }
-        else if (mId == 20107)
+        else if (Id == 20107)
         {
             GameData.Instance.SpecStar_BlueStar++;
         }

@@ -27,5 +27,7 @@ public class UIImageDot : UIImage {
     }
 
     public void BeginAnimation(float time, Vector3 fromPos, Vector3 toPos) {
+        transform.localPosition = fromPos;
+        transform.DOLocalMove(toPos, time);
     }
 }

@@ -1,0 +1,32 @@
+using UnityEngine;
+
+/// <summary>
+/// 音效管理: plays the clips of Audio/.
+/// </summary>
+public class AudioManager
+{
+    const string AUDIO_PATH = "Audio/";
+
+    private static AudioManager mInstance;
+    public static AudioManager Instance
+    {
+        get
+        {
+            if (mInstance == null)
+            {
+                mInstance = new AudioManager();
+            }
+            return mInstance;
+        }
+    }
+
+    // Plays the clip once at the transform's position; nothing when the clip is missing.
+    public void PlayAudio(string audioName, Transform at)
+    {
+        AudioClip clip = Resources.Load<AudioClip>(AUDIO_PATH + audioName);
+        if (clip != null)
+        {
+            AudioSource.PlayClipAtPoint(clip, at.position);
+        }
+    }
+}

@@ -1,0 +1,4 @@
+public class BL_AttackData
+{
+    public int id;
+}

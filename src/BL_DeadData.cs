@@ -1,0 +1,4 @@
+public class BL_DeadData
+{
+    public int id;
+}

@@ -1,0 +1,4 @@
+public class BL_EnterData
+{
+    public int id;
+}

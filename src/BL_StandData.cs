@@ -1,0 +1,4 @@
+public class BL_StandData
+{
+    public int id;
+}

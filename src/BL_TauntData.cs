@@ -1,0 +1,4 @@
+public class BL_TauntData
+{
+    public int id;
+}

@@ -1,0 +1,9 @@
+public enum ECamLogicType
+{
+    Static,
+    Normal,
+    DivingBoard,
+    SuperRun,
+    Fly,
+    Openning,
+}

@@ -1,0 +1,5 @@
+public enum EItemType
+{
+    None,
+    BattleSpace,
+}

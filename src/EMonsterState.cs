@@ -1,0 +1,7 @@
+public enum EMonsterState
+{
+    Stand,
+    Attack,
+    HitDown,
+    Dead,
+}

@@ -1,0 +1,7 @@
+public class EnumDataDef
+{
+    public enum EUI_TYPE
+    {
+        None,
+    }
+}

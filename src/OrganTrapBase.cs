@@ -1,0 +1,6 @@
+/// <summary>
+/// 机关障碍基类
+/// </summary>
+public abstract class OrganTrapBase : ObstacleBase
+{
+}

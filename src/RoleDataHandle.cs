@@ -1,0 +1,7 @@
+/// <summary>
+/// 角色数据
+/// </summary>
+public class RoleDataHandle
+{
+    public int curRoleID = 1001;
+}

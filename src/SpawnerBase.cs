@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// 出生点基类
+/// </summary>
+public class SpawnerBase : MonoBehaviour
+{
+}
