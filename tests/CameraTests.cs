@@ -21,6 +21,11 @@ public class CameraTests
         Scene.Begin();
         Scene.Run(1);
         MainCameraObject cam = CameraManager.Instance.pMainCamera;
+        cam.pCamera.enabled = false;
+        cam.AttachCameraLogic(ECamLogicType.Normal);
+        Assert.False(cam.pCamera.enabled);
+        cam.ReActiveCurrentLogic();
+        Assert.True(cam.pCamera.enabled);
 
         cam.AttachCameraLogic(ECamLogicType.Fly);
         Assert.IsType<CL_Fly>(cam.pCameraLogic);

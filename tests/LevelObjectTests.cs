@@ -124,6 +124,8 @@ public class LevelObjectTests
 
         Assert.Equal(role.transform.position, Scene.Find("10010_01(Clone)").transform.position);
         Assert.Null(Scene.Find("10020_01(Clone)"));
+        Scene.Run(62);
+        Assert.Null(Scene.Find("10010_01(Clone)"));
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -10,7 +11,9 @@ static class Scene
 {
     public const float FRAME = 1f / 30f;
 
-    static Scene()
+    // Before any test: the saves go to a folder of this run's own.
+    [ModuleInitializer]
+    internal static void UseOwnSaveFolder()
     {
         Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", Path.Combine(Path.GetTempPath(), "runner-tests-" + Guid.NewGuid()));
     }
