@@ -3,22 +3,9 @@ using UnityEngine;
 /// <summary>
 /// 音效管理: plays the clips of Audio/.
 /// </summary>
-public class AudioManager
+public class AudioManager : Singleton<AudioManager>
 {
     const string AUDIO_PATH = "Audio/";
-
-    private static AudioManager mInstance;
-    public static AudioManager Instance
-    {
-        get
-        {
-            if (mInstance == null)
-            {
-                mInstance = new AudioManager();
-            }
-            return mInstance;
-        }
-    }
 
     // Plays the clip once at the transform's position; nothing when the clip is missing.
     public void PlayAudio(string audioName, Transform at)

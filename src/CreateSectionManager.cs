@@ -1,20 +1,7 @@
 using UnityEngine;
 
-public class CreateSectionManager
+public class CreateSectionManager : Singleton<CreateSectionManager>
 {
-    private static CreateSectionManager mInstance;
-    public static CreateSectionManager Instance
-    {
-        get
-        {
-            if (mInstance == null)
-            {
-                mInstance = new CreateSectionManager();
-            }
-            return mInstance;
-        }
-    }
-
     // Where the role comes back after the battle space.
     public Vector3 pBattleSpaceResetPoint { get; set; }
 }

@@ -1,21 +1,8 @@
 /// <summary>
 /// 本局游戏数据
 /// </summary>
-public class GameData
+public class GameData : Singleton<GameData>
 {
-    private static GameData mInstance;
-    public static GameData Instance
-    {
-        get
-        {
-            if (mInstance == null)
-            {
-                mInstance = new GameData();
-            }
-            return mInstance;
-        }
-    }
-
     public int CurScore;
     public int fiveElementsPropCount;
     public int SpecStar_YellowStar;

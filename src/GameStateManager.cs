@@ -1,21 +1,8 @@
 /// <summary>
 /// 游戏状态管理: holds the current state and switches between states.
 /// </summary>
-public class GameStateManager
+public class GameStateManager : Singleton<GameStateManager>
 {
-    private static GameStateManager mInstance;
-    public static GameStateManager Instance
-    {
-        get
-        {
-            if (mInstance == null)
-            {
-                mInstance = new GameStateManager();
-            }
-            return mInstance;
-        }
-    }
-
     GameStateBase mCurrentGS;
 
     public GameStateBase pCurrentGS { get { return mCurrentGS; } }

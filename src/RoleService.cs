@@ -1,21 +1,8 @@
 /// <summary>
 /// 角色服务: knows the role that is running.
 /// </summary>
-public class RoleService
+public class RoleService : Singleton<RoleService>
 {
-    private static RoleService mInstance;
-    public static RoleService Instance
-    {
-        get
-        {
-            if (mInstance == null)
-            {
-                mInstance = new RoleService();
-            }
-            return mInstance;
-        }
-    }
-
     Role mRunningRole;
 
     public void RegisterRole(Role role)
