@@ -32,11 +32,11 @@ namespace UnityEngine
         // Copies a prefab or scene object into the scene; its components wake as a whole.
         public static Object Instantiate(Object original)
         {
-            GameObject source = original as GameObject ?? ((Component)original).gameObject;
+            GameObject source = (GameObject)original;
             GameObject copy = source.Copy(null);
             copy.name = source.name + "(Clone)";
             PlayerLoop.AddToScene(copy);
-            return original is Component ? copy.GetComponent(original.GetType()) : copy;
+            return copy;
         }
 
         public static void Destroy(Object obj)
@@ -49,7 +49,6 @@ namespace UnityEngine
             {
                 PlayerLoop.DestroyTree(go);
                 go.transform.parent = null;
-                PlayerLoop.sObjects.Remove(go);
             }
             else
             {
