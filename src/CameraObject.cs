@@ -113,7 +113,8 @@ public abstract class CameraObject : ObjectBase
             }
         }
 
-        // Each new logic is attached to this camera and initialised before it is returned.
+        // Each new logic is attached to this camera, initialised and kept in mLogicList before it is
+        // returned, so a later switch back to its type finds the same logic.
         CameraLogic newLogic = null;
         switch (logicType)
         {
@@ -149,6 +150,10 @@ public abstract class CameraObject : ObjectBase
                 break;
             default:
                 break;
+        }
+        if (newLogic != null)
+        {
+            mLogicList.Add(newLogic);
         }
         return newLogic;
     }

@@ -26,7 +26,7 @@ public class StarProp : PropsBase
         DLPropTotalInfo info = new DLPropTotalInfo(UseInScope.UIScope,DLGameInfo.PropStar,0, 0, 0);
         MonoSingleton<PropManager>.Instance.PropDetailItem(info);
         // A star counts as chained only when picked up within two seconds of the last recorded
-        // pickup time.
+        // pickup time; a later star records its time and starts a new chain.
         if (Time.time - GameData.Instance.GetItemTime <= 2)
         {
             // On a chained pickup, a score on an exact multiple of 1000 shows the perfect panel
@@ -45,6 +45,10 @@ public class StarProp : PropsBase
             {
                 GameData.Instance.GetItemTime = Time.time;
             }
+        }
+        else
+        {
+            GameData.Instance.GetItemTime = Time.time;
         }
     }
 }

@@ -21,6 +21,7 @@ public class CameraTests
         Scene.Begin();
         Scene.Run(1);
         MainCameraObject cam = CameraManager.Instance.pMainCamera;
+        CameraLogic normal = cam.pCameraLogic;
         cam.pCamera.enabled = false;
         cam.AttachCameraLogic(ECamLogicType.Normal);
         Assert.False(cam.pCamera.enabled);
@@ -39,7 +40,7 @@ public class CameraTests
         Assert.False(cam.pCamera.enabled);
 
         cam.ResetLogic(ECamLogicType.Normal);
-        Assert.IsType<CL_Normal>(cam.pCameraLogic);
+        Assert.Same(normal, cam.pCameraLogic);
         Assert.True(cam.pCamera.enabled);
 
         cam.DetachCameraLogic();

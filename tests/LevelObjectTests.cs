@@ -36,7 +36,7 @@ public class LevelObjectTests
     }
 
     [Fact]
-    public void ChainedStarOnThousandShowsPerfectPanelAndLateStarRefreshesNothing()
+    public void ChainedStarOnThousandShowsPerfectPanelAndLateStarStartsANewChain()
     {
         Scene.Begin();
         Scene.Run(1);
@@ -50,7 +50,7 @@ public class LevelObjectTests
         GameData.Instance.GetItemTime = -5f;
         Scene.Place<StarProp>(0f, 0.5f);
         Scene.Run(1);
-        Assert.Equal(-5f, GameData.Instance.GetItemTime);
+        Assert.Equal(Time.time, GameData.Instance.GetItemTime);
     }
 
     [Fact]
