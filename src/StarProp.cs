@@ -32,13 +32,13 @@ public class StarProp : PropsBase
             // On a chained pickup, a score on an exact multiple of 1000 shows the perfect panel
             // and keeps the old time; otherwise the time is refreshed. Example: score 3000 shows
             // it, 3050 refreshes.
-            if ((GameData.Instance.CurScore - 0) % 1000 == 0)
+            if (GameData.Instance.CurScore % 1000 == 0)
             {
-                var _perfect1 = GameStateManager.Instance.pCurrentGS.CreateAndGetUIPage<DLPerfectUIPanel>();
-                if (null != _perfect1)
+                var dlPerfectUIPanel = GameStateManager.Instance.pCurrentGS.CreateAndGetUIPage<DLPerfectUIPanel>();
+                if (null != dlPerfectUIPanel)
                 {
-                    _perfect1.Show();
-                    _perfect1.PlayAnimation();
+                    dlPerfectUIPanel.Show();
+                    dlPerfectUIPanel.PlayAnimation();
                 }
             }
             else

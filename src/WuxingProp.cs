@@ -7,11 +7,11 @@ public class WuxingProp : PropsBase
     {
         base.OnGetItem(sqrtDis);
         // Every pickup shows the perfect panel, with no score or timing condition.
-        var _perfect1 = GameStateManager.Instance.pCurrentGS.CreateAndGetUIPage<DLPerfectUIPanel>();
-        if (null != _perfect1)
+        var dlPerfectUIPanel = GameStateManager.Instance.pCurrentGS.CreateAndGetUIPage<DLPerfectUIPanel>();
+        if (null != dlPerfectUIPanel)
         {
-            _perfect1.Show();
-            _perfect1.PlayAnimation();
+            dlPerfectUIPanel.Show();
+            dlPerfectUIPanel.PlayAnimation();
         }
     }
 }
