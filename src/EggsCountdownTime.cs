@@ -44,8 +44,7 @@ public class EggsCountdownTime : SystemBase
         // should read progress through EggsShowTime instead.
         TimeSpan xTimeSpan = DateTime.Now - xPlayerData.EggTime;
         Egg_Time = (int)xTimeSpan.TotalSeconds;
-        int num=0;
-        return num;
+        return 0;
     }
 
     //给标识过的宝箱开始计时
@@ -65,7 +64,7 @@ public class EggsCountdownTime : SystemBase
                 Egg_RecoverTime = ConfigDataT<DL0ActivityData>.dataMap[Activity_Index].time * 60;
                 if (Egg_RecoverTime > Egg_Time)
                 {
-                    time = filer_time(Egg_RecoverTime - Egg_Time);
+                    time = FormatTime(Egg_RecoverTime - Egg_Time);
                 }
                 else if (Egg_RecoverTime <= Egg_Time)
                 {
@@ -104,13 +103,11 @@ public class EggsCountdownTime : SystemBase
        
     }
     //计时转换后
-    public string filer_time(int t)
+    public string FormatTime(int t)
     {
         // Seconds to MM:SS, e.g. 125 gives "02:05"; minutes are not capped at 59.
         int tempM = t / 60;
         int tempS = t % 60;
-        string backTime ="";
-        backTime = tempM.ToString("D2") + ":" + tempS.ToString("D2");
-        return backTime;
+        return tempM.ToString("D2") + ":" + tempS.ToString("D2");
     }
 }

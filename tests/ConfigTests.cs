@@ -96,8 +96,8 @@ public class ConfigTests
     [Fact]
     public void FilerTimeGivesMinutesAndSeconds()
     {
-        Assert.Equal("02:05", EggsCountdownTime.Instance.filer_time(125));
-        Assert.Equal("75:00", EggsCountdownTime.Instance.filer_time(4500));
+        Assert.Equal("02:05", EggsCountdownTime.Instance.FormatTime(125));
+        Assert.Equal("75:00", EggsCountdownTime.Instance.FormatTime(4500));
     }
 
     [Fact]
