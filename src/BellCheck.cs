@@ -25,7 +25,7 @@ public class BellCheck : MonoBehaviour {
         PropTime = 0f;
         StopCoroutine("IEBellCheck");
         // The transform goes back to "ItemPool", so it must have been spawned from that pool.
-        SpawnPool mSpawnIte = MonoSingleton<PoolsManager>.Instance.GetPoolByName("ItemPool");
-        mSpawnIte.Despawn(this.transform);
+        SpawnPool itemPool = MonoSingleton<PoolsManager>.Instance.GetPoolByName("ItemPool");
+        itemPool.Despawn(this.transform);
     }
 }

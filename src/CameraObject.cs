@@ -97,7 +97,7 @@ public abstract class CameraObject : ObjectBase
         if (mCameraLogic != null)
         {
             mCameraLogic.Deactive();
-        };
+        }
         // Cleared so that OnUpdate and OnLateUpdate skip logic calls.
         mCameraLogic = null;
     }

@@ -6,7 +6,7 @@ public class UIText : UIElement {
     protected override void OnCreate() {
         base.OnCreate();
         // Null when no Text is attached; SetText and GetText would then throw.
-        board = GetComponent(typeof(Text)) as Text;
+        board = GetComponent<Text>();
     }
 
     /// <summary>
